@@ -88,6 +88,11 @@ namespace GarroZo.DbAccess
                     objAttachmentInfo.CreateTime = objReader.GetDateTime(4);
                     //备注
                     objAttachmentInfo.Remarks = objReader.GetValue(5).ToString();
+                    //附件宿主(末列)
+                    objAttachmentInfo.HostID = objReader.GetValue(objReader.FieldCount - 1).ToString();
+                    //附件数据(按文件ID查询时的第7列)
+                    if (objReader.FieldCount > 7)
+                        objAttachmentInfo.FileData = objReader.GetValue(6) as byte[];
                     //加入映射链表
                     lstAttachmentInfos.Add(objAttachmentInfo);
                 }
