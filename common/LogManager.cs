@@ -121,7 +121,8 @@ namespace MedDocSys.Common.GlobalMethods
             {
                 lock (m_LockObject)
                 {
-                    File.AppendAllText(m_szLogFilePath, sb.ToString() + Environment.NewLine);
+                    File.AppendAllText(m_szLogFilePath,
+                        sb.Replace('\r', ' ').Replace('\n', ' ').ToString() + Environment.NewLine);
                 }
             }
             catch (Exception)
