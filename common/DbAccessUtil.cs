@@ -188,19 +188,7 @@ namespace MedDocSys.Common
         /// <returns>影响的行数</returns>
         public int ExecuteNonQuery(string szSQL, CommandType cmdType)
         {
-            bool bOpened = OpenConnection();
-            try
-            {
-                using (IDbCommand command = CreateCommand(szSQL, cmdType))
-                {
-                    return command.ExecuteNonQuery();
-                }
-            }
-            finally
-            {
-                if (bOpened)
-                    CloseConnnection(false);
-            }
+            return Execute(szSQL, cmdType, command => command.ExecuteNonQuery());
         }
 
         /// <summary>
@@ -211,12 +199,24 @@ namespace MedDocSys.Common
         /// <returns>首行首列的值</returns>
         public object ExecuteScalar(string szSQL, CommandType cmdType)
         {
+            return Execute(szSQL, cmdType, command => command.ExecuteScalar());
+        }
+
+        /// <summary>
+        /// 执行命令, 并关闭本次打开的连接
+        /// </summary>
+        /// <param name="szSQL">SQL语句</param>
+        /// <param name="cmdType">命令类型</param>
+        /// <param name="execute">命令的执行方法</param>
+        /// <returns>执行结果</returns>
+        private T Execute<T>(string szSQL, CommandType cmdType, Func<IDbCommand, T> execute)
+        {
             bool bOpened = OpenConnection();
             try
             {
                 using (IDbCommand command = CreateCommand(szSQL, cmdType))
                 {
-                    return command.ExecuteScalar();
+                    return execute(command);
                 }
             }
             finally

@@ -35,13 +35,7 @@ namespace GarroZo.DbAccess
         public Int16 GetDocFtpParams(ref FtpConfig ftpConfig)
         {
             Dictionary<string, string> dictValues = null;
-            Int16 nRet = GetConfigValues(DOC_FTP_GROUP, ref dictValues);
-            if (nRet != 0)
-                return nRet;
-
-            ftpConfig = new FtpConfig();
-            FillFtpConfig(dictValues, ftpConfig);
-            return 0;
+            return GetFtpConfig(DOC_FTP_GROUP, ref ftpConfig, ref dictValues);
         }
 
         /// <summary>
@@ -52,12 +46,10 @@ namespace GarroZo.DbAccess
         public Int16 GetDocExConfig(ref DocExConfig docExConfig)
         {
             Dictionary<string, string> dictValues = null;
-            Int16 nRet = GetConfigValues(DOC_EX_GROUP, ref dictValues);
+            Int16 nRet = GetFtpConfig(DOC_EX_GROUP, ref docExConfig, ref dictValues);
             if (nRet != 0)
                 return nRet;
 
-            docExConfig = new DocExConfig();
-            FillFtpConfig(dictValues, docExConfig);
             docExConfig.SaveAsPdf = GetValue(dictValues, "SAVE_AS_PDF") == "1";
             docExConfig.SaveAsHtml = GetValue(dictValues, "SAVE_AS_HTML") == "1";
             return 0;
@@ -71,22 +63,24 @@ namespace GarroZo.DbAccess
         public Int16 GetXmlDBConfig(ref XmlDBConfig xmlDBConfig)
         {
             Dictionary<string, string> dictValues = null;
-            Int16 nRet = GetConfigValues(XML_DB_GROUP, ref dictValues);
-            if (nRet != 0)
-                return nRet;
-
-            xmlDBConfig = new XmlDBConfig();
-            FillFtpConfig(dictValues, xmlDBConfig);
-            return 0;
+            return GetFtpConfig(XML_DB_GROUP, ref xmlDBConfig, ref dictValues);
         }
 
         /// <summary>
-        /// 用配置值填充FTP参数
+        /// 读取指定配置组的FTP参数
         /// </summary>
-        /// <param name="dictValues">配置名称与值</param>
+        /// <param name="szGroupName">配置组名称</param>
         /// <param name="ftpConfig">FTP参数</param>
-        private void FillFtpConfig(Dictionary<string, string> dictValues, FtpConfig ftpConfig)
+        /// <param name="dictValues">配置组的全部配置名称与值</param>
+        /// <returns>成功返回0  数据库不可用返回1  数据库访问错误返回3  未配置返回4</returns>
+        private Int16 GetFtpConfig<T>(string szGroupName, ref T ftpConfig,
+            ref Dictionary<string, string> dictValues) where T : FtpConfig, new()
         {
+            Int16 nRet = GetConfigValues(szGroupName, ref dictValues);
+            if (nRet != 0)
+                return nRet;
+
+            ftpConfig = new T();
             ftpConfig.FtpIP = GetValue(dictValues, "FTP_IP");
             ftpConfig.FtpUser = GetValue(dictValues, "FTP_USER");
             ftpConfig.FtpPwd = GetValue(dictValues, "FTP_PWD");
@@ -98,6 +92,7 @@ namespace GarroZo.DbAccess
             FtpMode eMode = FtpMode.Passive;
             if (Enum.TryParse(GetValue(dictValues, "FTP_MODE"), true, out eMode))
                 ftpConfig.FtpMode = eMode;
+            return 0;
         }
 
         #endregion
