@@ -44,16 +44,16 @@ namespace GarroZo
         /// </summary>
         public string FileTitle
         {
-            get { return m_szFileType; }
-            set { m_szFileType = value; }
+            get { return m_szFileTitle; }
+            set { m_szFileTitle = value; }
         }
         /// <summary>
         /// 文件类型
         /// </summary>
         public string FileType
         {
-            get { return m_szFileTitle; }
-            set { m_szFileTitle = value; }
+            get { return m_szFileType; }
+            set { m_szFileType = value; }
         }
         /// <summary>
         /// 创建时间
@@ -135,11 +135,11 @@ namespace GarroZo
         /// <summary>
         /// 文件标题
         /// </summary>
-        private string m_szFileType;
+        private string m_szFileTitle;
         /// <summary>
         /// 文件类型
         /// </summary>
-        private string m_szFileTitle;
+        private string m_szFileType;
         /// <summary>
         /// 创建时间
         /// </summary>

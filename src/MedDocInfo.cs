@@ -15,6 +15,7 @@ namespace GarroZo
         {
             m_dtRecordTime = DefaultTime;
             m_dtDocTime = DefaultTime;
+            m_dtVisitTime = DefaultTime;
         }
 
         #region 成员变量定义

@@ -630,6 +630,11 @@ namespace GarroZo
             {
                 return (docInfo1.OrderValue - docInfo2.OrderValue);
             }
+            //有排序值的病历排在没有排序值的病历之前
+            if (docInfo1.OrderValue >= 0 || docInfo2.OrderValue >= 0)
+            {
+                return docInfo1.OrderValue >= 0 ? -1 : 1;
+            }
             return time1.CompareTo(time2);
         }
     }

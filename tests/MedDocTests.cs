@@ -26,6 +26,7 @@ namespace GarroZo.Tests
             Assert.Equal("DOC1", info.HostID);
             Assert.Equal("b-scan", info.FileTitle);
             Assert.Equal("jpg", info.FileType);
+            Assert.Equal("b-scan", info.ToString());
             Assert.Equal("Li", info.AuthorName);
             Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5), info.CreateTime);
             Assert.Equal("left hand", info.Remarks);
@@ -67,10 +68,18 @@ namespace GarroZo.Tests
             // no order value: record time, or the document time where the record time is unset
             MedDocList lstByTime = new MedDocList();
             lstByTime.Add(NewDoc("A", -1, dtDay.AddDays(2), dtDay));
-            lstByTime.Add(NewDoc("B", 1, DateTime.MinValue, dtDay.AddDays(1)));
+            lstByTime.Add(NewDoc("B", -1, DateTime.MinValue, dtDay.AddDays(1)));
             lstByTime.Add(NewDoc("C", -1, dtDay.AddDays(3), dtDay.AddDays(9)));
             lstByTime.Sort();
             Assert.Equal(new[] { "B", "A", "C" }, lstByTime.ConvertAll(d => d.DocID));
+
+            // documents with an order value come first, those without follow by time
+            MedDocList lstMixed = new MedDocList();
+            lstMixed.Add(NewDoc("A", 2, dtDay.AddDays(1), dtDay));
+            lstMixed.Add(NewDoc("B", 1, dtDay.AddDays(3), dtDay));
+            lstMixed.Add(NewDoc("C", -1, dtDay.AddDays(2), dtDay));
+            lstMixed.Sort();
+            Assert.Equal(new[] { "B", "A", "C" }, lstMixed.ConvertAll(d => d.DocID));
 
             MrFileInfoList lstFiles = new MrFileInfoList();
             foreach (int nDay in new[] { 3, 1, 2 })

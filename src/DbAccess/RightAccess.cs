@@ -385,7 +385,7 @@ namespace GarroZo.DbAccess
                 return 1;
             }
 
-            string szSetValue = string.Format("{0}='{1}'", "RIGHT_CODE", EscapeSqlValue(userRight.GetRightCode()));
+            string szSetValue = string.Format("{0}='{1}',{2}='{3}'", "RIGHT_CODE", EscapeSqlValue(userRight.GetRightCode()), "RIGHT_DESC", EscapeSqlValue(userRight.RightDesc));
             string szWhere = string.Format("{0}='{1}'", "USER_ID",EscapeSqlValue(userRight.UserID));
             string szTableName = "USER_RIGHT_T";
             string szSQL = string.Format("UPDATE {0} SET {1} WHERE {2}", szTableName, szSetValue, szWhere);
