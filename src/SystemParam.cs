@@ -117,7 +117,7 @@ namespace GarroZo
                 catch (System.Exception ex)
                 {
                     LogManager.Instance.WriteLog("SystemParam.WorkPath",
-                        (string[])null, (object[])null,
+                        null, null,
                         "GarroZo.dll程序集路径获取失败!",
                         ex);
                     return string.Empty;
