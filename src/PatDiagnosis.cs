@@ -46,7 +46,7 @@ namespace GarroZo
         /// <summary> 医生签署时间 </summary>
         private DateTime m_dtSuperSignTime;
         /*3-删除 ，值班医生删除诊断，0-等待科室主任确认修改诊断,1-等待 医务科 确认修改诊断，2-有效 诊断 */
-        private String m_nDiagnosisStatus;
+        private String m_szDiagnosisStatus;
         /*诊断代码*/
         private String m_szDiagnosisCode;
         /*诊断大类型，用于显示*/
@@ -157,8 +157,8 @@ namespace GarroZo
         /// <summary> 3-删除 ，值班医生删除诊断，0-等待科室主任确认修改诊断,1-等待 医务科 确认修改诊断，2-有效 诊断 </summary>
         public String DiagnosisStatus
         {
-            get { return m_nDiagnosisStatus; }
-            set { m_nDiagnosisStatus = value; }
+            get { return m_szDiagnosisStatus; }
+            set { m_szDiagnosisStatus = value; }
         }
         /// <summary> 诊断代码 </summary>
         public String DiagnosisCode
